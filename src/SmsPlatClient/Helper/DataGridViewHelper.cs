@@ -74,7 +74,7 @@ namespace SmsPlatClient.Helper
                     }
                 }
 
-            }), data);
+            }), new object[] { data });
         }
 
         /// <summary>
