@@ -100,11 +100,12 @@ class ListViewLib
                     this._listview.MouseDoubleClick += new MouseEventHandler(this._listview_MouseDoubleClick);
                 }
                 this._listData.AddRange(list);
-                // The virtual control only knows the row count through VirtualListSize, so it must
-                // be updated after every change to _listData, or new rows stay invisible.
-                this._listview.VirtualListSize = this._listData.Count;
                 this._listview.RetrieveVirtualItem -= new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
                 this._listview.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
+                // The virtual control only knows the row count through VirtualListSize, so it must
+                // be updated after every change to _listData, or new rows stay invisible. The
+                // control may ask for rows as soon as it is set, so the handler is attached first.
+                this._listview.VirtualListSize = this._listData.Count;
                 return (this._listData.Count - count);
             }
             count = this._listview.Items.Count;
@@ -131,9 +132,9 @@ class ListViewLib
             {
                 count = this._listData.Count;
                 this._listData.Add(param);
-                this._listview.VirtualListSize = this._listData.Count;
                 this._listview.RetrieveVirtualItem -= new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
                 this._listview.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
+                this._listview.VirtualListSize = this._listData.Count;
                 this._listview.OwnerDraw = this._isCheckBox;
                 if (this._isCheckBox)
                 {

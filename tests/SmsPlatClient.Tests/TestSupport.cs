@@ -62,6 +62,25 @@ namespace SmsPlatClient.Tests
             }
         }
 
+        /// <summary>
+        /// Runs work on a worker thread while this thread pumps, as a helper's caller would.
+        /// </summary>
+        public static T FromWorker<T>(Func<T> work)
+        {
+            T result = default(T);
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { result = work(); }
+                catch (Exception e) { error = e; }
+            });
+            thread.Start();
+            WaitFor(() => !thread.IsAlive);
+            if (error != null)
+                throw error;
+            return result;
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, Members).GetValue(owner);
