@@ -103,8 +103,8 @@ class ListViewLib
                 this._listview.RetrieveVirtualItem -= new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
                 this._listview.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(this.listView_RetrieveVirtualItem);
                 // The virtual control only knows the row count through VirtualListSize, so it must
-                // be updated after every change to _listData, or new rows stay invisible. The
-                // control may ask for rows as soon as it is set, so the handler is attached first.
+                // be updated after every change to _listData, or new rows stay invisible.
+                // The control may ask for rows as soon as it is set, so the handler comes first.
                 this._listview.VirtualListSize = this._listData.Count;
                 return (this._listData.Count - count);
             }
