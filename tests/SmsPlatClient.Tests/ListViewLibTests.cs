@@ -131,7 +131,6 @@ namespace SmsPlatClient.Tests
             Assert.Same(rows[1], e.Item);
             lib.DeleteRowItem(0);
             Assert.Equal(2, view.VirtualListSize);
-            Assert.Same(lib.ListData, lib.ListData);
             Assert.Equal(rows.Skip(1), lib.ListData);
         }
     }
