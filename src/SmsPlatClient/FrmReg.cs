@@ -197,8 +197,8 @@ namespace SmsPlatClient
         private void FrmReg_Load(object sender, EventArgs e)
         {
             base.Icon = Data.Cache.AppIcon;
-            // ReadSafeQuestion fills cmbQuestion from a worker thread. Turning this off stops
-            // WinForms from throwing on that cross-thread access.
+            // ReadSafeQuestion runs on a worker thread and fills cmbQuestion through Invoke.
+            // Cross-thread checks stay off.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.radiobtnNormalUser.Checked = true;
             // Background thread, so a pending question load never keeps the process alive after
@@ -507,11 +507,16 @@ namespace SmsPlatClient
                     List<Model.ComboBoxItemModel> list = Helper.TaskLib.ReadSafeQuestionCollect();
                     if ((list != null) && (list.Count != 0))
                     {
-                        this.cmbQuestion.Items.Clear();
-                        this.cmbQuestion.Items.AddRange(list.ToArray());
-                        // The list is known to be non-empty here, so the first question is always
-                        // preselected.
-                        this.cmbQuestion.SelectedIndex = (this.cmbQuestion.Items.Count > 0) ? 0 : -1;
+                        // The combo box is filled on the UI thread; once the form is closed Invoke
+                        // throws and the loop ends.
+                        base.Invoke(new MethodInvoker(() =>
+                        {
+                            this.cmbQuestion.Items.Clear();
+                            this.cmbQuestion.Items.AddRange(list.ToArray());
+                            // The list is known to be non-empty here, so the first question is always
+                            // preselected.
+                            this.cmbQuestion.SelectedIndex = (this.cmbQuestion.Items.Count > 0) ? 0 : -1;
+                        }));
                         break;
                     }
                 }

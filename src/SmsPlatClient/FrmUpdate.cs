@@ -63,15 +63,17 @@ namespace SmsPlatClient
         /// <param name="strFile"></param>
         public void Download(string strFile)
         {
-            FileStream stream = new FileStream(strFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+            FileStream stream = null;
+            HttpWebResponse response = null;
             try
             {
+                stream = new FileStream(strFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(downLoadUrl);
                 request.AllowAutoRedirect = true;
                 long fileInfo = 0;
                 Byte[] by = new Byte[4096];
                 int getByteSize = 0;
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 Stream binaryReader = response.GetResponseStream();
                 long totalBytes = (int)response.ContentLength;
                 SetProgressMaxCount((int)totalBytes);//设置进度条的最大值
@@ -87,6 +89,7 @@ namespace SmsPlatClient
                     UpdateProgress((int)fileInfo);//更新当前进度
                 }
                 binaryReader.Close();
+                stream.Close(); //文件写完关闭后再通知完成
                 UpdateEnd(true); //下载完毕
             }
             catch (Exception exc)
@@ -96,7 +99,10 @@ namespace SmsPlatClient
             }
             finally
             {
-                stream.Close();
+                if (stream != null)
+                    stream.Close();
+                if (response != null)
+                    response.Close();
             }
         }
 

@@ -139,6 +139,12 @@ namespace SmsPlatClient.Tests
                 using (var main = Open(out _))
                 {
                     var menu = Ui.Get<ToolStripMenuItem>(main, "menuUpdate");
+                    // A folder stands where the file goes: the download's error shows, then the window's note.
+                    Directory.CreateDirectory(Path.Combine(folder, "SmsPlatClient_1.0.1.txt"));
+                    var failed = Ui.Messages(menu.PerformClick);
+                    Assert.Equal(2, failed.Count);
+                    Assert.Equal("新版本下载未完成", failed[1]);
+                    Directory.Delete(Path.Combine(folder, "SmsPlatClient_1.0.1.txt"));
                     Assert.Equal(new[] { "新版本已下载完成" }, Ui.Messages(menu.PerformClick));
                     Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmsPlatClient_1.0.1.txt")),
                         File.ReadAllBytes(Path.Combine(folder, "SmsPlatClient_1.0.1.txt")));

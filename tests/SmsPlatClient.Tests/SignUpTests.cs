@@ -61,8 +61,13 @@ namespace SmsPlatClient.Tests
                 Assert.Equal(0, questions.SelectedIndex);
                 Ui.WaitFor(() => !Ui.Get<System.Threading.Thread>(reg, "t").IsAlive);
                 questions.Items.Clear();
+                var threads = new System.Collections.Generic.List<System.Threading.Thread>();
+                questions.SelectedIndexChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread);
                 Ui.Call(reg, "cmbQuestion_MouseDoubleClick", null, null);
                 Ui.WaitFor(() => questions.Items.Count == 4);
+                // The worker hands the new list to the UI thread.
+                Assert.Equal(0, questions.SelectedIndex);
+                Assert.All(threads, t => Assert.Same(System.Threading.Thread.CurrentThread, t));
             }
         }
 

@@ -72,8 +72,10 @@ namespace SmsPlatClient.Tests
 
                 phoneBox.Text = "138001380001";
                 Assert.Equal(new[] { "请输入黑名单正确的号码（比如：13800138000[010-12345678]）" }, press());
-                phoneBox.Text = "13800138000";
+                phoneBox.Text = "0755-12345678";
                 count.Value = 2;
+                Assert.Equal(new[] { "含黑名单时，指定号码最大数量不能超过1个" }, press());
+                phoneBox.Text = "13800138000";
                 Assert.Equal(new[] { "含黑名单时，指定号码最大数量不能超过1个" }, press());
                 count.Value = 1;
                 Assert.Equal(new[] { "请选择一个下行通道" }, press());

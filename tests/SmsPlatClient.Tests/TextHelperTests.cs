@@ -15,6 +15,7 @@ namespace SmsPlatClient.Tests
             Assert.Equal("0", JsonHelper.GetJsonValue(json, "code"));
             Assert.Equal("[1,2]", JsonHelper.GetJsonValue(json, "data"));
             Assert.Equal("", JsonHelper.GetJsonValue(json, "missing"));
+            Assert.Equal("\"a\\b<&>\"", JsonHelper.GetJsonValue("{\"msg\":\"\\\"a\\\\b<&>\\\"\"}", "msg"));
             Assert.Equal("", JsonHelper.GetJsonValue("not json", "msg"));
             Assert.Equal(0, JsonHelper.DeserializeObject(json)["code"]);
             Assert.Null(JsonHelper.DeserializeObject("[1]"));
@@ -36,6 +37,7 @@ namespace SmsPlatClient.Tests
             Assert.Equal(0, Convert.FromBase64String(secret).Length % 128);
             Assert.True(Convert.FromBase64String(secret).Length > 128);
             Assert.Equal(text, rsa.Decrypt(privateKey, secret));
+            Assert.Equal("SmsPlat 短信", rsa.Decrypt(rsa.Encrypt("SmsPlat 短信")));
             Assert.Equal(string.Empty, rsa.Decrypt("not base64!"));
         }
 
@@ -52,9 +54,8 @@ namespace SmsPlatClient.Tests
             Assert.Equal("a\nb", RegexHelper.GetSingleMatchValue("xa\nbx", "a.b", 0));
             Assert.Null(RegexHelper.GetSingleMatchValue("xyz", "a.b", 0));
             Assert.Equal("1234", RegexHelper.GetSingleMatchGroupValue("验证码1234。", "验证码(\\d+)", 1));
-            // Groups.Count is 2 here: index 2 passes the check and gives "", index 3 gives null.
-            Assert.Equal("", RegexHelper.GetSingleMatchGroupValue("验证码1234。", "验证码(\\d+)", 2));
-            Assert.Null(RegexHelper.GetSingleMatchGroupValue("验证码1234。", "验证码(\\d+)", 3));
+            // Groups.Count is 2 here, so index 2 names no group.
+            Assert.Null(RegexHelper.GetSingleMatchGroupValue("验证码1234。", "验证码(\\d+)", 2));
             Assert.Null(RegexHelper.GetSingleMatchGroupValue("none", "验证码(\\d+)", 1));
             Assert.Equal("12", RegexHelper.GetSingleMatch("a12", "\\d+").Value);
             Assert.Equal(new[] { "one", "two" }, RegexHelper.GetMultiMatch("one\ntwo", "^\\w+$").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value));

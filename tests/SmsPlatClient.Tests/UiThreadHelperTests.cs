@@ -55,7 +55,7 @@ namespace SmsPlatClient.Tests
             Assert.IsType<DataGridViewComboBoxCell>(row.Cells[2]);
             Assert.Equal("changed", row.Cells[0].Value);
             Assert.Equal("link", row.Cells[1].Value);
-            Assert.Equal(new[] { "a", "b" }, row.Cells[2].Value);
+            Assert.Equal(new object[] { "a", "b" }, ((DataGridViewComboBoxCell)row.Cells[2]).Items.Cast<object>());
 
             var other = new DataGridViewRow();
             other.CreateCells(grid);

@@ -61,9 +61,11 @@ namespace SmsPlatClient.Helper
                             }
                             else if (dataGridView.Columns[c].CellType == typeof(DataGridViewComboBoxCell))
                             {
-                                // A comma-separated string becomes a string array as the combo
-                                // cell's value, e.g. "a,b" gives two entries.
-                                dataGridView.Rows[i].Cells[c] = new DataGridViewComboBoxCell { Value = data[c].Split(',') };
+                                // A comma-separated string becomes the combo cell's items, e.g.
+                                // "a,b" gives two entries.
+                                var cell = new DataGridViewComboBoxCell();
+                                cell.Items.AddRange(data[c].Split(','));
+                                dataGridView.Rows[i].Cells[c] = cell;
                             }
                         }
                         return dataGridView.Rows[i];

@@ -27,7 +27,7 @@ namespace SmsPlatClient.Helper
                 var jlist = serializer.DeserializeObject(json) as Dictionary<string, object>;
                 if (jlist.ContainsKey(key))
                 {
-                    return serializer.Serialize(jlist[key]).Trim(new char[] { '\"' });
+                    return (jlist[key] as string) ?? serializer.Serialize(jlist[key]).Trim(new char[] { '\"' });
                 }
 
             }

@@ -113,7 +113,7 @@ namespace SmsPlatClient.Helper
         {
             // This overload encrypts a single block with no chunking, so input longer than KeySize
             // / 8 - 11 bytes throws.
-            CspParameters param = new CspParameters();
+            CspParameters param = new CspParameters { KeyContainerName = "SmsPlatClient" };
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider(param);
 
             Byte[] encrypedData = provider.Encrypt(encoding.GetBytes(data), false);
@@ -169,9 +169,9 @@ namespace SmsPlatClient.Helper
         {
             try
             {
-                // The key comes from CspParameters instead of a supplied XML key, so decryption
-                // only succeeds where that same key container is available.
-                CspParameters param = new CspParameters();
+                // The key comes from the named key container that Encrypt(string) uses instead of
+                // a supplied XML key, so decryption only succeeds where that container is available.
+                CspParameters param = new CspParameters { KeyContainerName = "SmsPlatClient" };
                 RSACryptoServiceProvider provider = new RSACryptoServiceProvider(param);
                 Byte[] rawBytes = provider.Decrypt(Convert.FromBase64String(data), false);
                 return encoding.GetString(rawBytes);

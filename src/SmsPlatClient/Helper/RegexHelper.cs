@@ -21,10 +21,9 @@ namespace SmsPlatClient.Helper
         {
             Match match = Regex.Match(input, pattern, RegexOptions.Singleline);
 
-            // Groups[0] is the whole match. When index equals Groups.Count the check passes but
-            // indexing returns an empty group value rather than null.
+            // Groups[0] is the whole match; an index past the last group gives null.
             return match.Success
-                ? match.Groups.Count >= index
+                ? match.Groups.Count > index
                       ? match.Groups[index].Value
                       : null
                 : null;
