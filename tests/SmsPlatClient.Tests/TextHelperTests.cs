@@ -19,9 +19,9 @@ namespace SmsPlatClient.Tests
             Assert.Equal("", JsonHelper.GetJsonValue("not json", "msg"));
             Assert.Equal(0, JsonHelper.DeserializeObject(json)["code"]);
             Assert.Null(JsonHelper.DeserializeObject("[1]"));
-            var list = JsonHelper.DeserialOjectArray("[{\"id\":\"1\"},{\"id\":\"2\"}]");
+            var list = JsonHelper.DeserializeObjectArray("[{\"id\":\"1\"},{\"id\":\"2\"}]");
             Assert.Equal(new object[] { "1", "2" }, list.Select(d => d["id"]));
-            Assert.Null(JsonHelper.DeserialOjectArray("[{\"id\":"));
+            Assert.Null(JsonHelper.DeserializeObjectArray("[{\"id\":"));
         }
 
         [Fact]
@@ -44,8 +44,8 @@ namespace SmsPlatClient.Tests
         [Fact]
         public void KaiserHelperShiftsEachCharacterDownByTheKey()
         {
-            Assert.Equal("abc", KaiserHelper.descryptKaiser("def", 3));
-            Assert.Equal("def", KaiserHelper.descryptKaiser("abc", -3));
+            Assert.Equal("abc", KaiserHelper.EncryptKaiser("def", 3));
+            Assert.Equal("def", KaiserHelper.EncryptKaiser("abc", -3));
         }
 
         [Fact]

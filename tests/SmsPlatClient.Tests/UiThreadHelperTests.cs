@@ -89,7 +89,7 @@ namespace SmsPlatClient.Tests
             {
                 TextBoxHelper.SetText(box, "a");
                 TextBoxHelper.AppendText(box, "b");
-                PanelHelper.SenEnabled(panel, false);
+                PanelHelper.SetEnabled(panel, false);
                 ButtonHelper.SetEnabled(button, false);
                 return box.Text;
             }));

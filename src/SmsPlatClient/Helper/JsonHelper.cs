@@ -61,7 +61,7 @@ namespace SmsPlatClient.Helper
         /// </summary>
         /// <param name="json"></param>
         /// <returns></returns>
-        public static List<Dictionary<string, object>> DeserialOjectArray(string json)
+        public static List<Dictionary<string, object>> DeserializeObjectArray(string json)
         {
             try
             {

@@ -13,20 +13,17 @@ namespace SmsPlatClient.Helper
         /// <summary>
         /// 以Kaiser编码加密字符串
         /// </summary>
-        /// <param name="encryptedData">待加密字符串</param>
+        /// <param name="data">待加密字符串</param>
         /// <param name="key">加密密钥(若密钥为N位数，其绝对值必须N〉1）</param>
         /// <returns></returns>
-        public static string descryptKaiser(string encryptedData, int key)
+        public static string EncryptKaiser(string data, int key)
         {
             try
             {
-                char[] data = encryptedData.ToCharArray();
                 StringBuilder sb = new StringBuilder();
                 foreach (char c in data)
                 {
-                    int number = (int)c - key;
-                    char letter = (char)number;
-                    sb.Append(letter);
+                    sb.Append((char)(c - key));
                 }
                 return sb.ToString();
             }

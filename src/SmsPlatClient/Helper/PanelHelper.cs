@@ -12,7 +12,7 @@ namespace SmsPlatClient.Helper
         /// </summary>
         /// <param name="panel"></param>
         /// <param name="enabled"></param>
-        public static void SenEnabled(Panel panel, bool enabled)
+        public static void SetEnabled(Panel panel, bool enabled)
         {
             try
             {
