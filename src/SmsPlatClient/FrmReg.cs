@@ -41,7 +41,7 @@ namespace SmsPlatClient
         private Panel panel1;
         private RadioButton radiobtnDeveloper;
         private RadioButton radiobtnNormalUser;
-        private Thread t;
+        private Thread questionThread;
         private Button btnReg;
         private TextBox txtAlipayAccount;
         private TextBox txtAlipayName;
@@ -122,15 +122,15 @@ namespace SmsPlatClient
             else
             {
                 string type = this.radiobtnNormalUser.Checked ? JvcPLNnlO0s99rHu6y.HoWxXgoKb(0x442) : JvcPLNnlO0s99rHu6y.HoWxXgoKb(0x592C);
-                string str2 = this.txtUserName.Text.Trim();
-                string str3 = this.txtPwd.Text.Trim();
-                string conncat = this.txtQQ.Text.Trim();
+                string userName = this.txtUserName.Text.Trim();
+                string pwd = this.txtPwd.Text.Trim();
+                string qq = this.txtQQ.Text.Trim();
                 string email = this.txtMail.Text.Trim();
                 // The SelectedIndex check above guarantees an item. Items come only from
                 // ReadSafeQuestionCollect.
                 Model.ComboBoxItemModel selectedItem = (Model.ComboBoxItemModel)this.cmbQuestion.SelectedItem;
-                string pastType = selectedItem.Value.ToString();
-                string replay = this.txtAnswer.Text.Trim();
+                string question = selectedItem.Value.ToString();
+                string answer = this.txtAnswer.Text.Trim();
                 // Ordinary users always send empty payout fields, even if text was typed before
                 // switching account type.
                 string alipayName = this.radiobtnDeveloper.Checked ? this.txtAlipayName.Text.Trim() : "";
@@ -143,7 +143,7 @@ namespace SmsPlatClient
                 try
                 {
                     Helper.TaskLib lib = new Helper.TaskLib();
-                    Model.ActionResult result = lib.Register(type, str2, str3, conncat, email, pastType, replay, alipayName, alipayAccount);
+                    Model.ActionResult result = lib.Register(type, userName, pwd, qq, email, question, answer, alipayName, alipayAccount);
                     if (result.IsOK)
                     {
                         this.IsRegOK = true;
@@ -151,7 +151,7 @@ namespace SmsPlatClient
                         // the server message. If the marker is absent, IndexOf returns -1 and the
                         // cut starts at the marker length minus one.
                         this.Name = result.Message.Substring(result.Message.IndexOf(JvcPLNnlO0s99rHu6y.HoWxXgoKb(0x5932)) + JvcPLNnlO0s99rHu6y.HoWxXgoKb(0x5932).Length);
-                        this.Pwd = str3;
+                        this.Pwd = pwd;
                         MessageBox.Show(result.Message, JvcPLNnlO0s99rHu6y.HoWxXgoKb(0x29B6), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // Setting DialogResult closes the form when it is shown modally.
                         base.DialogResult = DialogResult.OK;
@@ -181,11 +181,11 @@ namespace SmsPlatClient
                 // A reload starts only once the previous loader thread has finished, so at most
                 // one loader runs. Any error is swallowed and the combo box keeps its current
                 // items.
-                if (!this.t.IsAlive)
+                if (!this.questionThread.IsAlive)
                 {
-                    this.t = new Thread(new ThreadStart(this.ReadSafeQuestion));
-                    this.t.IsBackground = true;
-                    this.t.Start();
+                    this.questionThread = new Thread(new ThreadStart(this.ReadSafeQuestion));
+                    this.questionThread.IsBackground = true;
+                    this.questionThread.Start();
                 }
             }
             catch
@@ -203,9 +203,9 @@ namespace SmsPlatClient
             this.radiobtnNormalUser.Checked = true;
             // Background thread, so a pending question load never keeps the process alive after
             // the dialog closes.
-            this.t = new Thread(new ThreadStart(this.LoadQuestionsWorker));
-            this.t.IsBackground = true;
-            this.t.Start();
+            this.questionThread = new Thread(new ThreadStart(this.LoadQuestionsWorker));
+            this.questionThread.IsBackground = true;
+            this.questionThread.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -499,8 +499,8 @@ namespace SmsPlatClient
         {
             // Makes up to 3 attempts. It retries only on a null or empty list, and any exception
             // ends the loop at once, leaving the combo box unchanged.
-            int num = 0;
-            while (num < 3)
+            int attempt = 0;
+            while (attempt < 3)
             {
                 try
                 {
@@ -524,7 +524,7 @@ namespace SmsPlatClient
                 {
                     break;
                 }
-                num++;
+                attempt++;
             }
         }
 

@@ -70,25 +70,25 @@ namespace SmsPlatClient
                 stream = new FileStream(strFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(downLoadUrl);
                 request.AllowAutoRedirect = true;
-                long fileInfo = 0;
+                long downloadedBytes = 0;
                 Byte[] by = new Byte[4096];
                 int getByteSize = 0;
                 response = (HttpWebResponse)request.GetResponse();
-                Stream binaryReader = response.GetResponseStream();
+                Stream responseStream = response.GetResponseStream();
                 long totalBytes = (int)response.ContentLength;
                 SetProgressMaxCount((int)totalBytes);//设置进度条的最大值
                 while (true)
                 {
-                    getByteSize = binaryReader.Read(by, 0, by.Length);
+                    getByteSize = responseStream.Read(by, 0, by.Length);
                     if (getByteSize == 0)
                     {
                         break;
                     }
                     stream.Write(by, 0, getByteSize);
-                    fileInfo += getByteSize;
-                    UpdateProgress((int)fileInfo);//更新当前进度
+                    downloadedBytes += getByteSize;
+                    UpdateProgress((int)downloadedBytes);//更新当前进度
                 }
-                binaryReader.Close();
+                responseStream.Close();
                 stream.Close(); //文件写完关闭后再通知完成
                 UpdateEnd(true); //下载完毕
             }

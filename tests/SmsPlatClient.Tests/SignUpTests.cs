@@ -59,7 +59,7 @@ namespace SmsPlatClient.Tests
                 Assert.Equal(new[] { "您母亲的姓名是？", "您的出生地是？", "您小学的校名是？", "您最喜欢的颜色是？" },
                     questions.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Equal(0, questions.SelectedIndex);
-                Ui.WaitFor(() => !Ui.Get<System.Threading.Thread>(reg, "t").IsAlive);
+                Ui.WaitFor(() => !Ui.Get<System.Threading.Thread>(reg, "questionThread").IsAlive);
                 questions.Items.Clear();
                 var threads = new System.Collections.Generic.List<System.Threading.Thread>();
                 questions.SelectedIndexChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread);

@@ -85,16 +85,16 @@ namespace SmsPlatClient.Helper
                 {
                     while (true)
                     {
-                        int readLine = msInput.Read(buf1, 0, keySize);
-                        if (readLine <= 0)
+                        int readCount = msInput.Read(buf1, 0, keySize);
+                        if (readCount <= 0)
                             break;
 
                         // The last chunk may be shorter than keySize, so only the bytes actually
                         // read are encrypted.
-                        Byte[] temp1 = new Byte[readLine];
-                        Array.Copy(buf1, 0, temp1, 0, readLine);
-                        Byte[] encrptedData = provider.Encrypt(temp1, false);
-                        msOutput.Write(encrptedData, 0, encrptedData.Length);
+                        Byte[] temp1 = new Byte[readCount];
+                        Array.Copy(buf1, 0, temp1, 0, readCount);
+                        Byte[] encryptedData = provider.Encrypt(temp1, false);
+                        msOutput.Write(encryptedData, 0, encryptedData.Length);
                     }
                     return Convert.ToBase64String(msOutput.ToArray());
                 }
@@ -116,8 +116,8 @@ namespace SmsPlatClient.Helper
             CspParameters param = new CspParameters { KeyContainerName = "SmsPlatClient" };
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider(param);
 
-            Byte[] encrypedData = provider.Encrypt(encoding.GetBytes(data), false);
-            return Convert.ToBase64String(encrypedData);
+            Byte[] encryptedData = provider.Encrypt(encoding.GetBytes(data), false);
+            return Convert.ToBase64String(encryptedData);
         }
 
         /// <summary>
@@ -141,11 +141,11 @@ namespace SmsPlatClient.Helper
                 {
                     while (true)
                     {
-                        int readLine = msInput.Read(buf1, 0, keySize);
-                        if (readLine <= 0)
+                        int readCount = msInput.Read(buf1, 0, keySize);
+                        if (readCount <= 0)
                             break;
-                        Byte[] temp1 = new Byte[readLine];
-                        Array.Copy(buf1, 0, temp1, 0, readLine);
+                        Byte[] temp1 = new Byte[readCount];
+                        Array.Copy(buf1, 0, temp1, 0, readCount);
                         Byte[] rawBytes = provider.Decrypt(temp1, false);
                         msOutput.Write(rawBytes, 0, rawBytes.Length);
                     }

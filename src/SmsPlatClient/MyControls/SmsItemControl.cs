@@ -202,10 +202,10 @@ namespace SmsPlatClient.MyControls
                         try
                         {
                             TaskLib task = new TaskLib();
-                            ActionResult reuslt = task.GetItemSendPort(sModel.ProId);
-                            if (reuslt.IsOK)
+                            ActionResult result = task.GetItemSendPort(sModel.ProId);
+                            if (result.IsOK)
                             {
-                                List<string> sendlist = (List<string>)reuslt.ExtraInfo;
+                                List<string> sendlist = (List<string>)result.ExtraInfo;
                                 sModel.SendPhoneList = sendlist;
                             }
                         }
