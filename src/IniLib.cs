@@ -23,7 +23,7 @@ class IniLib
 			// The return value is the count of characters copied, excluding the terminating null.
 			// A present but empty value, or an empty Default when the key is missing, gives 0, so
 			// BackValue keeps its previous contents.
-			num = System.Convert.ToInt32(GetPrivateProfileString(Section, Key, Default, stringBuilder, size, FilePath));
+			num = GetPrivateProfileString(Section, Key, Default, stringBuilder, size, FilePath);
 			if (num != 0)
 			{
 				BackValue = stringBuilder.ToString();
@@ -43,7 +43,7 @@ class IniLib
 		{
 			// The API returns nonzero on success and 0 on failure, and that result is passed
 			// through unchanged.
-			num = System.Convert.ToInt32(WritePrivateProfileString(Section, Key, Value, FilePath));
+			num = WritePrivateProfileString(Section, Key, Value, FilePath);
 		}
 		catch (System.Exception)
 		{

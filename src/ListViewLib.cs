@@ -291,16 +291,16 @@ class ListViewLib
     /// </summary>
     private ListViewItem getRowItem(int row)
     {
-        ListViewItem item2 = null;
+        ListViewItem item = null;
         if (this._isVirtualMode)
         {
-            item2 = this._listData[row];
+            item = this._listData[row];
         }
         else
         {
-            item2 = this._listview.Items[row];
+            item = this._listview.Items[row];
         }
-        return item2;
+        return item;
     }
 
     public ListViewItem GetRowItem(int row)
@@ -330,9 +330,8 @@ class ListViewLib
 
     public bool GetRowSelectState(int row)
     {
-        // The boxed bool from Invoke goes through ToString and Parse. The inner method never
-        // throws, so this always yields true or false.
-        return bool.Parse(this._listview.Invoke(this.getrowselectstatedelegate, new object[] { row }).ToString());
+        // The inner method never throws, so this always yields true or false.
+        return (bool)this._listview.Invoke(this.getrowselectstatedelegate, new object[] { row });
     }
 
     private bool getRowCheckState(int row)
@@ -357,7 +356,7 @@ class ListViewLib
 
     public bool GetRowCheckState(int row)
     {
-        return bool.Parse(this._listview.Invoke(this.getrowcheckedstatedelegate, new object[] { row }).ToString());
+        return (bool)this._listview.Invoke(this.getrowcheckedstatedelegate, new object[] { row });
     }
 
     /// <summary>

@@ -75,7 +75,7 @@ namespace SmsPlatClient
                 int getByteSize = 0;
                 response = (HttpWebResponse)request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
-                long totalBytes = (int)response.ContentLength;
+                long totalBytes = response.ContentLength;
                 SetProgressMaxCount((int)totalBytes);//设置进度条的最大值
                 while (true)
                 {

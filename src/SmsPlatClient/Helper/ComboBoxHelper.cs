@@ -50,10 +50,9 @@ namespace SmsPlatClient.Helper
       
             try
             {
-                object obj=cmb.Invoke(new Func<object>(() => { return cmb.Tag; }));
-                return obj;
+                return cmb.Invoke(new Func<object>(() => { return cmb.Tag; }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }

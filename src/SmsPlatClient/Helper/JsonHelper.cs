@@ -27,7 +27,7 @@ namespace SmsPlatClient.Helper
                 var jlist = serializer.DeserializeObject(json) as Dictionary<string, object>;
                 if (jlist.ContainsKey(key))
                 {
-                    return (jlist[key] as string) ?? serializer.Serialize(jlist[key]).Trim(new char[] { '\"' });
+                    return (jlist[key] as string) ?? serializer.Serialize(jlist[key]).Trim('"');
                 }
 
             }
@@ -47,8 +47,7 @@ namespace SmsPlatClient.Helper
         {
             try
             {
-                var obj = serializer.DeserializeObject(json) as Dictionary<string, object>;
-                return obj;
+                return serializer.DeserializeObject(json) as Dictionary<string, object>;
             }
             catch (Exception)
             {
@@ -65,8 +64,7 @@ namespace SmsPlatClient.Helper
         {
             try
             {
-                var obj = serializer.Deserialize<List<Dictionary<string, object>>>(json);
-                return obj;
+                return serializer.Deserialize<List<Dictionary<string, object>>>(json);
             }
             catch (Exception)
             {

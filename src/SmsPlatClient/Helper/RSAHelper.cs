@@ -151,8 +151,7 @@ namespace SmsPlatClient.Helper
                     }
                     // The plaintext is decoded only after all blocks are joined, so a multi-byte
                     // character split across two blocks still decodes correctly.
-                    string result = encoding.GetString(msOutput.ToArray());
-                    return result;
+                    return encoding.GetString(msOutput.ToArray());
                 }
             }
             catch (Exception ex)

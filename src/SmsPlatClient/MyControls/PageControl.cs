@@ -55,10 +55,9 @@ namespace SmsPlatClient.MyControls
                 // while this control lives on the main form's UI thread.
                 if (FrmMainNew.mainForm.InvokeRequired)
                 {
-                    Action<int, int> _invoak = UpdatePage;
                     // Re-enters this method on the UI thread with the same arguments; the return
                     // stops the background thread from touching the labels.
-                    FrmMainNew.mainForm.Invoke(_invoak, currPage, totalPage);
+                    FrmMainNew.mainForm.Invoke(new Action<int, int>(UpdatePage), currPage, totalPage);
                     return;
                 }
 

@@ -205,8 +205,7 @@ namespace SmsPlatClient.MyControls
                             ActionResult result = task.GetItemSendPort(sModel.ProId);
                             if (result.IsOK)
                             {
-                                List<string> sendlist = (List<string>)result.ExtraInfo;
-                                sModel.SendPhoneList = sendlist;
+                                sModel.SendPhoneList = (List<string>)result.ExtraInfo;
                             }
                         }
                         catch
