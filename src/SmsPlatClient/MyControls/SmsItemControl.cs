@@ -64,8 +64,8 @@ namespace SmsPlatClient.MyControls
             //判断是否为黑名单
             if (!string.IsNullOrEmpty(pkList))
             {
-                // The pattern is not anchored at the start, so a match alone is not enough. Line
-                // 67 also requires the matched text to equal the whole input.
+                // The pattern is not anchored at the start, so a match alone is not enough. The
+                // check below also requires the matched text to equal the whole input.
                 Regex regex = new Regex(@"1([38]\d|4[57]|5[0-35-9]|7[06-8]|8[89])\d{8}|(0(10|2[0-57-9]|[3-7]\d{2})[-]?([1-9]\d{6,7})$)|(0\d{2})[-]?[1-9]\d{7,8}", RegexOptions.Singleline);
                 Match m = regex.Match(pkList);
                 if (!m.Success || m.ToString() != pkList)
